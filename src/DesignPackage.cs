@@ -4,8 +4,6 @@ using System.IO;
 
 namespace Cydemex.TalroZa.MidaLix.DesignPackage
 {
-
-
     public abstract class AbstractCssFileProvider : ICSSFileProvider
     {
         public abstract string GetEdgeNameSpace();
@@ -25,11 +23,8 @@ namespace Cydemex.TalroZa.MidaLix.DesignPackage
         }
         public virtual Stream OpenDefaultCSS()
         {
-            return OpenCSS(GetDefaultCSSConceptName());            
+            return OpenCSS(GetDefaultCSSConceptName());
         }
-
-
-
     }
 
     public class RekrytDesign : AbstractCssFileProvider
@@ -57,7 +52,7 @@ namespace Cydemex.TalroZa.MidaLix.DesignPackage
             }
             return _concepts;
         }
-        
+
         public override string GetDefaultCSSConceptName()
         {
             return "Default";
@@ -67,9 +62,6 @@ namespace Cydemex.TalroZa.MidaLix.DesignPackage
         {
             return "default.css";
         }
-
-
-
     }
 
     public class RekrytStruktur : AbstractCssFileProvider
@@ -109,10 +101,7 @@ namespace Cydemex.TalroZa.MidaLix.DesignPackage
         {
             return "cydemex.rekryt.css";
         }
-
-
     }
-
 
     /// <summary>
     /// Lists the stylesheet variants and opens one of them by name or the default.
