@@ -85,8 +85,8 @@ namespace Cydemex.TalroZa.MidaLix.DesignPackage
                     "Lightstyle",
                     "Print"
                 };
-                // Ordinal differences aside, sorting moves "Cydemex" after "Print", so callers
-                // get alphabetical order, not the order written.
+                // Sorting moves "Cydemex" after "Basic", so callers get alphabetical order, not
+                // the order written.
                 Array.Sort(_concepts);
             }
             return _concepts;
